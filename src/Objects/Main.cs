@@ -1,0 +1,37 @@
+using System;
+using CompanyName1.ProgramName1.Objects.Configuration;
+using CompanyName1.ProgramName1.Objects.DataStructures.Enums;
+
+namespace CompanyName1.ProgramName1.Objects
+{
+    /// <summary>
+    /// Joins the parts of the program: its tasks, its configuration (loaded from the data folder,
+    /// else the defaults), its texts and its managers.
+    /// </summary>
+    public class Main : IDisposable
+    {
+        private const string ConfigurationFileName = "configuration.xml";
+
+        public RunTypes RunType { get; private set; }
+        public TaskManager TM { get; private set; }
+        public MainConfiguration Configuration { get; private set; }
+        public Text.Text Text { get; private set; }
+
+        public Main(RunTypes runType)
+        {
+            this.RunType = runType;
+            this.TM = new TaskManager();
+            this.Configuration = DataFolder.Load<MainConfiguration>(ConfigurationFileName) ?? new MainConfiguration();
+            this.Text = new Text.Text();
+        }
+
+        public void SaveConfiguration()
+        {
+            DataFolder.Save(ConfigurationFileName, this.Configuration);
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}
