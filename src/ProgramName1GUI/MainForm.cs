@@ -12,6 +12,7 @@ using CompanyName1.ProgramName1.Objects.Plugin;
 using CompanyName1.ProgramName1.Objects.RemindMe.Service;
 using CompanyName1.ProgramName1.Objects.Text;
 using Objects = CompanyName1.ProgramName1.Objects;
+using FormsAndControls = CompanyName1.ProgramName1.Objects.Text.FormsAndControls;
 
 namespace ProgramName1GUI
 {
@@ -479,6 +480,8 @@ namespace ProgramName1GUI
             {
                 VersionDecider = new VersionDecider(RunTypeManager, MainObject);
                 VersionDecider.ShowDialog();
+                new StartupWizardForm(MainObject, RunTypeManager).ShowDialog();
+                weekCalander.SetConfiguration(MainObject.Configuration);
                 this.SetTitle();
                 if (RunTypeManager.GetCurrentRunType() == RunTypes.STANDARD)
                 {
@@ -486,7 +489,7 @@ namespace ProgramName1GUI
                 }
                 else
                 {
-                    activateFullVersionToolStripMenuItem.Visible = false;
+                    activateFullVersionToolStripMenuItem.Visible = true;
                 }
             }
 

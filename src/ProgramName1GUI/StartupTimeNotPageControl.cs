@@ -10,6 +10,12 @@ namespace ProgramName1GUI
         public StartupTimeNotPageControl()
         {
             InitializeComponent();
+            this.TimeNotationcomboBox.DataSource = System.Enum.GetValues(typeof(CompanyName1.ProgramName1.Objects.DataStructures.Enums.TimeNotation));
+        }
+        public override CompanyName1.ProgramName1.Objects.Configuration.MainConfiguration GetConfiguration()
+        {
+            this.Configuration.Timenotation = (CompanyName1.ProgramName1.Objects.DataStructures.Enums.TimeNotation)this.TimeNotationcomboBox.SelectedItem;
+            return this.Configuration;
         }
         /// <summary>
         /// Always returns a fresh end-time page; this page never reports itself as the last.
