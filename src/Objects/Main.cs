@@ -1,6 +1,7 @@
 using System;
 using CompanyName1.ProgramName1.Objects.Configuration;
 using CompanyName1.ProgramName1.Objects.DataStructures.Enums;
+using CompanyName1.ProgramName1.Objects.Plugin;
 
 namespace CompanyName1.ProgramName1.Objects
 {
@@ -16,6 +17,9 @@ namespace CompanyName1.ProgramName1.Objects
         public TaskManager TM { get; private set; }
         public MainConfiguration Configuration { get; private set; }
         public Text.Text Text { get; private set; }
+        public UpdateManager UpdateManager { get; private set; }
+        public ImportPluginManager ImportPluginManager { get; private set; }
+        public ExportPluginManager ExportPluginManager { get; private set; }
 
         public Main(RunTypes runType)
         {
@@ -23,6 +27,9 @@ namespace CompanyName1.ProgramName1.Objects
             this.TM = new TaskManager();
             this.Configuration = DataFolder.Load<MainConfiguration>(ConfigurationFileName) ?? new MainConfiguration();
             this.Text = new Text.Text();
+            this.UpdateManager = new UpdateManager(System.Configuration.ConfigurationManager.AppSettings["UpdateLocation"]);
+            this.ImportPluginManager = new ImportPluginManager();
+            this.ExportPluginManager = new ExportPluginManager();
         }
 
         public void SaveConfiguration()
