@@ -1,6 +1,7 @@
 using System;
 using CompanyName1.ProgramName1.Objects.Configuration;
 using CompanyName1.ProgramName1.Objects.DataStructures.Enums;
+using CompanyName1.ProgramName1.Objects.RemindMe;
 
 namespace CompanyName1.ProgramName1.Objects
 {
@@ -16,6 +17,7 @@ namespace CompanyName1.ProgramName1.Objects
         public TaskManager TM { get; private set; }
         public MainConfiguration Configuration { get; private set; }
         public Text.Text Text { get; private set; }
+        public RemindMeManager RemindMeManager { get; private set; }
 
         public Main(RunTypes runType)
         {
@@ -23,6 +25,8 @@ namespace CompanyName1.ProgramName1.Objects
             this.TM = new TaskManager();
             this.Configuration = DataFolder.Load<MainConfiguration>(ConfigurationFileName) ?? new MainConfiguration();
             this.Text = new Text.Text();
+            this.RemindMeManager = new RemindMeManager();
+            this.RemindMeManager.DeleteImagesAndMetaData(DateTime.Now, this.Configuration.RemindMe.DaysScreenshotsSaved);
         }
 
         public void SaveConfiguration()
