@@ -2,6 +2,7 @@ using System;
 using CompanyName1.ProgramName1.Objects.Configuration;
 using CompanyName1.ProgramName1.Objects.DataStructures.Enums;
 using CompanyName1.ProgramName1.Objects.Plugin;
+using CompanyName1.ProgramName1.Objects.RemindMe;
 
 namespace CompanyName1.ProgramName1.Objects
 {
@@ -20,6 +21,7 @@ namespace CompanyName1.ProgramName1.Objects
         public UpdateManager UpdateManager { get; private set; }
         public ImportPluginManager ImportPluginManager { get; private set; }
         public ExportPluginManager ExportPluginManager { get; private set; }
+        public RemindMeManager RemindMeManager { get; private set; }
 
         public Main(RunTypes runType)
         {
@@ -30,6 +32,8 @@ namespace CompanyName1.ProgramName1.Objects
             this.UpdateManager = new UpdateManager(System.Configuration.ConfigurationManager.AppSettings["UpdateLocation"]);
             this.ImportPluginManager = new ImportPluginManager();
             this.ExportPluginManager = new ExportPluginManager();
+            this.RemindMeManager = new RemindMeManager();
+            this.RemindMeManager.DeleteImagesAndMetaData(DateTime.Now, this.Configuration.RemindMe.DaysScreenshotsSaved);
         }
 
         public void SaveConfiguration()
