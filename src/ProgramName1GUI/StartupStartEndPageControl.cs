@@ -16,8 +16,8 @@ namespace ProgramName1GUI
         public override void SetConfiguration(MainConfiguration Configuration)
         {
             base.SetConfiguration(Configuration);
-            this.StartHourtimeControl.SetType(Configuration.Timenotation, false);
-            this.EndHourtimeControl.SetType(Configuration.Timenotation, false);
+            this.StartHourtimeControl.SetType(Configuration.Timenotation, true);
+            this.EndHourtimeControl.SetType(Configuration.Timenotation, true);
             this.StartHourtimeControl.SetTime(Configuration.Calander.MinHour, 0);
             this.EndHourtimeControl.SetTime(Configuration.Calander.MaxHour, 0);
         }

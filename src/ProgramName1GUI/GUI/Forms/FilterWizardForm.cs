@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using CompanyName1.ProgramName1.Objects.Configuration;
 using CompanyName1.ProgramName1.Objects.DataStructures;

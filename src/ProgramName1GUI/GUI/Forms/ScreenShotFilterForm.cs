@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using CompanyName1.ProgramName1.Objects.Configuration;
 using CompanyName1.ProgramName1.Objects.DataStructures;
@@ -38,7 +37,7 @@ namespace ProgramName1GUI.GUI.Forms
             this.NametextBox.Text = ScreenShotDisplayFilter.Name;
             this.TitlecomboBox.Text = ScreenShotDisplayFilter.Title;
             this.EventcomboBox.SelectedItem = ScreenShotDisplayFilter.RemindMeEvent;
-            this.Colorbutton.BackColor = ScreenShotDisplayFilter.Color == null ? Color.LightGreen : ScreenShotDisplayFilter.Color.GetColor();
+            this.Colorbutton.BackColor = ScreenShotDisplayFilter.Color.GetColor();
         }
 
         private void Colorbutton_Click(object sender, EventArgs e)
