@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using CompanyName1.ProgramName1.Objects;
 using CompanyName1.ProgramName1.Objects.DataStructures;
 using CompanyName1.ProgramName1.Objects.DataStructures.Enums;
@@ -11,10 +10,13 @@ namespace ProgramName1.Tests
 {
     public class PluginTests : DataFolderTest
     {
-        private static T Plugin<T>(string name)
+        [Fact]
+        public void MainsPluginManagersListThePluginsOfThePluginsFolder()
         {
-            Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", name + ".dll"));
-            return (T)Activator.CreateInstance(assembly.GetType("CompanyName1.ProgramName1.Plugins." + name));
+            Main main = new Main(RunTypes.LIGHT);
+
+            Assert.Equal("Outlook calendar", Assert.Single(main.ImportPluginManager.GetPlugins()).DisplayTitle());
+            Assert.Equal("Word document", Assert.Single(main.ExportPluginManager.GetPlugins()).DisplayTitle());
         }
 
         [Fact]
@@ -27,7 +29,7 @@ namespace ProgramName1.Tests
                 "2026-12-14 09:00;2026-12-14 10:30;Standup;Red, Work",
                 "2026-12-15 13:00;2026-12-15 14:00;Dentist;Red" });
 
-            ImportPluginBase plugin = Plugin<ImportPluginBase>("OutlookImportPlugin");
+            ImportPluginBase plugin = main.ImportPluginManager.GetPlugin(0);
             plugin.Set(main.TM.GetAllProjects());
             TaskList tasks = plugin.ImportTasks();
 
@@ -51,7 +53,7 @@ namespace ProgramName1.Tests
                 new Task { ProjectId = 3, TaskCategoryId = 1, Title = "Call",
                     StartDateTime = new PrememberDateTime(2027, 1, 1, 14, 0), EndDateTime = new PrememberDateTime(2027, 1, 1, 15, 0) } };
 
-            ExportPluginBase plugin = Plugin<ExportPluginBase>("WordExportPlugin");
+            ExportPluginBase plugin = new Main(RunTypes.LIGHT).ExportPluginManager.GetPlugin(0);
             plugin.Set(projects, tasks, TimeNotation.AMPM, DateNotation.WEEKYEAR);
             plugin.ExportTasks();
 
