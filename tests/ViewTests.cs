@@ -1,0 +1,57 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CompanyName1.ProgramName1.Objects.DataStructures;
+using CompanyName1.ProgramName1.Objects.DataStructures.Enums;
+using CompanyName1.ProgramName1.Objects.Forms;
+using Xunit;
+
+namespace ProgramName1.Tests
+{
+    public class ViewTests : DataFolderTest
+    {
+        private static readonly DateTime Monday = new DateTime(2026, 12, 14);
+
+        private static Task NewTask(int day, int hour, int minute, int endHour)
+        {
+            return new Task { ProjectId = 1, TaskCategoryId = 1, Title = "t",
+                StartDateTime = new PrememberDateTime(2026, 12, day, hour, minute), EndDateTime = new PrememberDateTime(2026, 12, day, endHour, 0) };
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        private static ProjectList Projects()
+        {
+            return new ProjectList { new Project { id = 1, Name = "Work" } };
+        }
+
+        [Fact]
+        public void WeekViewSumsADaysHoursAndFollowsUpdateData()
+        {
+            WeekViewForm week = new WeekViewForm(TimeNotation.HOUR24, Projects(), new TaskList { NewTask(14, 8, 30, 10), NewTask(14, 13, 0, 14), NewTask(15, 9, 0, 12) }, Monday, 8, 17);
+
+            Assert.Equal(TimeSpan.FromHours(2.5), Call(week, "GetBookedTime", Monday));
+            week.UpdateData(null, new TaskList { NewTask(14, 9, 0, 10) });
+            Assert.Equal(TimeSpan.FromHours(1), Call(week, "GetBookedTime", Monday));
+            Assert.Equal(TimeSpan.Zero, Call(week, "GetBookedTime", Monday.AddDays(1)));
+        }
+
+        [Fact]
+        public void MonthViewListsEachDaysHoursAgainstTheWorkHoursAndFollowsUpdateData()
+        {
+            MonthViewForm month = new MonthViewForm(10, TimeNotation.AMPM, Projects(), new TaskList { NewTask(14, 8, 30, 10), NewTask(14, 13, 0, 14) }, Monday);
+            ListView days = month.Controls.OfType<ListView>().Single();
+
+            Assert.Equal(31, days.Items.Count);
+            Assert.Equal(new[] { "8:30 AM", "2:00 PM", "2:30", "10:00", "Work" }, days.Items[13].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));
+            month.UpdateData(null, new TaskList { NewTask(14, 9, 0, 10) });
+            month.SetWorkHours(8);
+            Assert.Equal("1:00", days.Items[13].SubItems[3].Text);
+            Assert.Equal("8:00", days.Items[13].SubItems[4].Text);
+        }
+    }
+}
