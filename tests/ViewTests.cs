@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CompanyName1.ProgramName1.Objects;
 using CompanyName1.ProgramName1.Objects.DataStructures;
 using CompanyName1.ProgramName1.Objects.DataStructures.Enums;
 using CompanyName1.ProgramName1.Objects.Forms;
@@ -52,6 +53,22 @@ namespace ProgramName1.Tests
             month.SetWorkHours(8);
             Assert.Equal("1:00", days.Items[13].SubItems[3].Text);
             Assert.Equal("8:00", days.Items[13].SubItems[4].Text);
+        }
+
+        [Fact]
+        public void ActivateFullFormRefusesAnEmptyAndATypedSerialAndStaysLight()
+        {
+            RunTypeManager rtm = new RunTypeManager();
+            ActivateFullForm form = new ActivateFullForm(rtm);
+
+            string empty = (string)Call(form, "Activate", "  ");
+            string typed = (string)Call(form, "Activate", "ABCD-1234");
+            Assert.NotNull(empty);
+            Assert.NotNull(typed);
+            Assert.NotEqual(empty, typed);
+            Assert.Equal(DialogResult.None, form.DialogResult);
+            Assert.Equal(RunTypes.LIGHT, rtm.GetCurrentRunType());
+            Assert.Equal(RunTypes.LIGHT, new RunTypeManager().GetCurrentRunType());
         }
     }
 }
