@@ -1,10 +1,13 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CompanyName1.ProgramName1.Objects;
 using CompanyName1.ProgramName1.Objects.DataStructures;
 using CompanyName1.ProgramName1.Objects.DataStructures.Enums;
+using CompanyName1.ProgramName1.Objects.RemindMe;
 using CompanyName1.ProgramName1.Objects.Forms;
 using Xunit;
 
@@ -69,6 +72,51 @@ namespace ProgramName1.Tests
             Assert.Equal(DialogResult.None, form.DialogResult);
             Assert.Equal(RunTypes.LIGHT, rtm.GetCurrentRunType());
             Assert.Equal(RunTypes.LIGHT, new RunTypeManager().GetCurrentRunType());
+        }
+
+        [Fact]
+        public void RemindMeFormListsTheVisibleHoursCapturesInFilterColoursAndStoresAChosenSpanAsTask()
+        {
+            string day = Path.Combine(Home, "ProgramName1", "RemindMe", "2026-12-14");
+            Directory.CreateDirectory(day);
+            File.WriteAllLines(Path.Combine(day, "metadata.txt"), new[] { "07:30:00.000\tTIMER\ta.jpg\tMail", "09:00:00.000\tTIMER\tb.jpg\tMail - Inbox",
+                "09:20:00.000\tTITLECHANGED\tc.jpg\tEditor", "11:00:00.000\tTIMER\td.jpg\tEditor" });
+            using (Bitmap image = new Bitmap(4, 3))
+                image.Save(Path.Combine(day, "b.jpg"));
+            Main main = new Main(RunTypes.LIGHT);
+            main.TM.AddProject(new Project { Name = "Work" });
+            main.TM.AddTaskCategory(new TaskCategory(1, -1, "Mail"));
+            main.TM.AddTask(NewTask(14, 9, 10, 10));
+            main.RemindMeManager.GetScreenShotFilters().Add(new RemindMeScreenShotDisplayFilter { Title = "Mail", RemindMeEvent = RemindMeEvents.TIMER, Color = new PrememberColor(Color.Green) });
+            main.RemindMeManager.SetCurrentDateTime(Monday);
+            WeekViewForm week = new WeekViewForm(TimeNotation.HOUR24, Projects(), main.TM.GetAllTasks(), Monday, 8, 17);
+            Form owner = new Form { Enabled = false };
+            RemindMeForm form = new RemindMeForm(owner, null, week, Monday, main.TM, main.RemindMeManager, main.Configuration, main.Text);
+            ListView records = form.Controls.OfType<ListView>().Single();
+
+            Assert.Equal(new[] { "09:00:00", "09:20:00" }, records.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(Color.Green.ToArgb(), records.Items[0].BackColor.ToArgb());
+            Assert.NotEqual(Color.Green.ToArgb(), records.Items[1].BackColor.ToArgb());
+            form.Controls.OfType<VScrollBar>().Single().Value = 10;
+            Assert.Equal("11:00:00", records.Items.Cast<ListViewItem>().Single().Text);
+
+            form.Show();
+            form.Controls.OfType<VScrollBar>().Single().Value = 8;
+            records.Items[0].Selected = true;
+            Assert.Equal(4, form.Controls.OfType<PictureBox>().Single().Image.Width);
+            Assert.Null(Call(form, "GetSelectedSpan"));
+            records.Items[1].Selected = true;
+            Task task = (Task)Call(form, "GetSelectedSpan");
+            task.ProjectId = 1;
+            task.TaskCategoryId = 1;
+            Assert.False((bool)Call(form, "StoreTask", task));
+            main.TM.DeleteTask(1);
+            Assert.True((bool)Call(form, "StoreTask", task));
+            Assert.Equal("Mail - Inbox", new Main(RunTypes.LIGHT).TM.GetAllTasks().Single().Title);
+            Assert.Equal(TimeSpan.FromMinutes(20), Call(week, "GetBookedTime", Monday));
+
+            form.Close();
+            Assert.True(owner.Enabled);
         }
     }
 }
