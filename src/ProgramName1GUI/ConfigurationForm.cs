@@ -543,6 +543,7 @@ namespace ProgramName1GUI
             this.Configuration.Calander.StartDayOfWeek = (CompanyName1.ProgramName1.Objects.DataStructures.Enums.DayOfWeek)Enum.Parse(typeof(CompanyName1.ProgramName1.Objects.DataStructures.Enums.DayOfWeek), this.FirstDayOfWeekcomboBox.Text, true);
 
             this.Configuration.Timenotation = (TimeNotation)Enum.Parse(typeof(TimeNotation),this.TimeNotationcomboBox.Text,true);
+            this.DialogResult = DialogResult.OK;
 
 
         } 
@@ -1722,7 +1723,6 @@ namespace ProgramName1GUI
             // 
             // Okbutton
             // 
-            this.Okbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Okbutton.Location = new System.Drawing.Point(281, 425);
             this.Okbutton.Name = "Okbutton";
             this.Okbutton.Size = new System.Drawing.Size(75, 23);

@@ -42,7 +42,8 @@ namespace ProgramName1GUI
         }
 
         /// <summary>
-        /// Refuses a start hour that is not before the end hour and keeps the wizard open.
+        /// Refuses a start hour that is not before the end hour and keeps the wizard open. The result is
+        /// set here, not on the button, because Mono closes a dialog once its button sets a result.
         /// </summary>
         private void Finishbutton_Click(object sender, EventArgs e)
         {
@@ -51,11 +52,11 @@ namespace ProgramName1GUI
             if (Configuration.Calander.MinHour >= Configuration.Calander.MaxHour)
             {
                 MessageBox.Show("The start hour must be before the end hour.");
-                this.DialogResult = DialogResult.None;
                 return;
             }
             this.MainObject.Configuration.Set(Configuration);
             this.MainObject.SaveConfiguration();
+            this.DialogResult = DialogResult.OK;
         }
 
         #region Generated
@@ -97,7 +98,6 @@ namespace ProgramName1GUI
             // 
             // Finishbutton
             // 
-            this.Finishbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Finishbutton.Location = new System.Drawing.Point(361, 531);
             this.Finishbutton.Name = "Finishbutton";
             this.Finishbutton.Size = new System.Drawing.Size(75, 23);

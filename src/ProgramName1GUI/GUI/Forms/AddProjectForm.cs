@@ -27,10 +27,10 @@ namespace ProgramName1GUI.GUI.Forms
             if (this.NametextBox.Text.Trim() == "")
             {
                 MessageBox.Show("Please enter a name.");
-                this.DialogResult = DialogResult.None;
                 return;
             }
             this.UsedProject.Name = this.NametextBox.Text.Trim();
+            this.DialogResult = DialogResult.OK;
         }
 
         #region Generated
@@ -61,7 +61,6 @@ namespace ProgramName1GUI.GUI.Forms
             // 
             // Okbutton
             // 
-            this.Okbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Okbutton.Location = new System.Drawing.Point(124, 45);
             this.Okbutton.Name = "Okbutton";
             this.Okbutton.Size = new System.Drawing.Size(75, 23);

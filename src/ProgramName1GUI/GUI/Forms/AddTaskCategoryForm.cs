@@ -38,13 +38,13 @@ namespace ProgramName1GUI.GUI.Forms
             if (this.NametextBox.Text.Trim() == "")
             {
                 MessageBox.Show("Please enter a name.");
-                this.DialogResult = DialogResult.None;
                 return;
             }
             this.UsedTaskCategory.Name = this.NametextBox.Text.Trim();
             this.UsedTaskCategory.LineColor = new PrememberColor(this.LineColorbutton.BackColor);
             this.UsedTaskCategory.FillColor = new PrememberColor(this.FillColorbutton.BackColor);
             this.UsedTaskCategory.TextColor = new PrememberColor(this.TextColorbutton.BackColor);
+            this.DialogResult = DialogResult.OK;
         }
 
         #region Generated
@@ -132,7 +132,6 @@ namespace ProgramName1GUI.GUI.Forms
             // 
             // Okbutton
             // 
-            this.Okbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Okbutton.Location = new System.Drawing.Point(124, 134);
             this.Okbutton.Name = "Okbutton";
             this.Okbutton.Size = new System.Drawing.Size(75, 23);

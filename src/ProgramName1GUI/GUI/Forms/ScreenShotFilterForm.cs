@@ -56,13 +56,13 @@ namespace ProgramName1GUI.GUI.Forms
             if (this.NametextBox.Text.Trim() == "")
             {
                 MessageBox.Show("Please enter a name.");
-                this.DialogResult = DialogResult.None;
                 return;
             }
             this.ScreenShotDisplayFilter.Name = this.NametextBox.Text.Trim();
             this.ScreenShotDisplayFilter.Title = this.TitlecomboBox.Text;
             this.ScreenShotDisplayFilter.RemindMeEvent = (RemindMeEvents)this.EventcomboBox.SelectedItem;
             this.ScreenShotDisplayFilter.Color = new PrememberColor(this.Colorbutton.BackColor);
+            this.DialogResult = DialogResult.OK;
         }
 
         #region Generated
@@ -146,7 +146,6 @@ namespace ProgramName1GUI.GUI.Forms
             // 
             // Okbutton
             // 
-            this.Okbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Okbutton.Location = new System.Drawing.Point(174, 134);
             this.Okbutton.Name = "Okbutton";
             this.Okbutton.Size = new System.Drawing.Size(75, 23);
