@@ -885,6 +885,8 @@ namespace ProgramName1GUI
             Project selectedproject = null;
             AddProjectForm = null;
             selectedproject = this.ProjectcomboBox.SelectedItem as Project;
+            if (selectedproject == null)
+                return;
 
             AddProjectForm = new AddProjectForm(selectedproject);
             if (AddProjectForm.ShowDialog() == DialogResult.OK)
