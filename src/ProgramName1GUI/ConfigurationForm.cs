@@ -464,8 +464,8 @@ namespace ProgramName1GUI
             if (this.StartHourtimeControl.GetSelectedTime().Hour >= this.EndHourtimeControl.GetSelectedTime().Hour)
             {
                 MessageBox.Show("The Start hour is bigger or eqaul than the End hour make sure it is smaller");
-                    // The OK button has DialogResult.OK set in the designer. Resetting it to None
-                    // keeps the dialog open so the user can correct the input.
+                    // OK is given only at the end of this handler, so a refusal keeps the dialog
+                    // open and the user can correct the input.
                     this.DialogResult = DialogResult.None;
                 return;
             }

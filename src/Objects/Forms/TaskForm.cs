@@ -76,7 +76,6 @@ namespace CompanyName1.ProgramName1.Objects.Forms
             if (message != null)
             {
                 MessageBox.Show(message);
-                this.DialogResult = DialogResult.None;
                 return;
             }
             PrememberDateTime day = this.EditedTask.StartDateTime;
@@ -87,6 +86,7 @@ namespace CompanyName1.ProgramName1.Objects.Forms
             this.EditedTask.TaskCategoryId = ((TaskCategory)this.TaskCategorycomboBox.SelectedItem).id;
             this.EditedTask.StartDateTime = new PrememberDateTime(day.Year, day.Month, day.Day, start.Hour, start.Minute);
             this.EditedTask.EndDateTime = new PrememberDateTime(day.Year, day.Month, day.Day, end.Hour, end.Minute);
+            this.DialogResult = DialogResult.OK;
         }
 
         #region Windows Form Designer generated code
@@ -181,7 +181,6 @@ namespace CompanyName1.ProgramName1.Objects.Forms
             // 
             // OKbutton
             // 
-            this.OKbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.OKbutton.Location = new System.Drawing.Point(164, 156);
             this.OKbutton.Name = "OKbutton";
             this.OKbutton.Size = new System.Drawing.Size(75, 23);
