@@ -129,6 +129,8 @@ namespace ProgramName1GUI
         /// </summary>
         private new void Dispose()
         {
+            // Mono's NotifyIcon does not join the container it is given, so it is disposed here.
+            TrayIcon.Dispose();
             if (components != null)
             {
                 components.Dispose();
