@@ -126,12 +126,14 @@ namespace ProgramName1.Tests
         public void TrayStartAndStopLeaveOneTask()
         {
             MainWithProjectAndCategory();
-            MainForm form = new MainForm();
-            Click(form, "StartTask1_OnClick");
-            Click(form, "StopTask_OnClick");
+            using (MainForm form = new MainForm())
+            {
+                Click(form, "StartTask1_OnClick");
+                Click(form, "StopTask_OnClick");
 
-            Assert.Single(Field<Main>(form, "MainObject").TM.GetAllTasks());
-            Assert.Equal("Mail", Field<Main>(form, "MainObject").TM.GetAllTasks()[0].Title);
+                Assert.Single(Field<Main>(form, "MainObject").TM.GetAllTasks());
+                Assert.Equal("Mail", Field<Main>(form, "MainObject").TM.GetAllTasks()[0].Title);
+            }
         }
     }
 }
