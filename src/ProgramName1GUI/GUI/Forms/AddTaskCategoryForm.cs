@@ -22,17 +22,6 @@ namespace ProgramName1GUI.GUI.Forms
             this.TextColorbutton.BackColor = TaskCategory.TextColor.GetColor();
         }
 
-        private void Colorbutton_Click(object sender, EventArgs e)
-        {
-            ColorDialog ColorDialog = new ColorDialog();
-
-            ColorDialog.Color = (sender as Button).BackColor;
-            if (ColorDialog.ShowDialog() == DialogResult.OK)
-            {
-                (sender as Button).BackColor = ColorDialog.Color;
-            }
-        }
-
         private void Okbutton_Click(object sender, EventArgs e)
         {
             if (this.NametextBox.Text.Trim() == "")
@@ -94,7 +83,7 @@ namespace ProgramName1GUI.GUI.Forms
             this.LineColorbutton.Name = "LineColorbutton";
             this.LineColorbutton.Size = new System.Drawing.Size(75, 23);
             this.LineColorbutton.TabIndex = 3;
-            this.LineColorbutton.Click += new System.EventHandler(this.Colorbutton_Click);
+            this.LineColorbutton.Click += new System.EventHandler(ColorButton.Click);
             // 
             // FillColorlabel
             // 
@@ -111,7 +100,7 @@ namespace ProgramName1GUI.GUI.Forms
             this.FillColorbutton.Name = "FillColorbutton";
             this.FillColorbutton.Size = new System.Drawing.Size(75, 23);
             this.FillColorbutton.TabIndex = 5;
-            this.FillColorbutton.Click += new System.EventHandler(this.Colorbutton_Click);
+            this.FillColorbutton.Click += new System.EventHandler(ColorButton.Click);
             // 
             // TextColorlabel
             // 
@@ -128,7 +117,7 @@ namespace ProgramName1GUI.GUI.Forms
             this.TextColorbutton.Name = "TextColorbutton";
             this.TextColorbutton.Size = new System.Drawing.Size(75, 23);
             this.TextColorbutton.TabIndex = 7;
-            this.TextColorbutton.Click += new System.EventHandler(this.Colorbutton_Click);
+            this.TextColorbutton.Click += new System.EventHandler(ColorButton.Click);
             // 
             // Okbutton
             // 

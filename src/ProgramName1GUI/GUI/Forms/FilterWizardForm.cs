@@ -75,17 +75,6 @@ namespace ProgramName1GUI.GUI.Forms
             this.ShowStep();
         }
 
-        private void Colorbutton_Click(object sender, EventArgs e)
-        {
-            ColorDialog ColorDialog = new ColorDialog();
-
-            ColorDialog.Color = this.Colorbutton.BackColor;
-            if (ColorDialog.ShowDialog() == DialogResult.OK)
-            {
-                this.Colorbutton.BackColor = ColorDialog.Color;
-            }
-        }
-
         #region Generated
 
         private void InitializeComponent()
@@ -137,7 +126,7 @@ namespace ProgramName1GUI.GUI.Forms
             this.Colorbutton.Name = "Colorbutton";
             this.Colorbutton.Size = new System.Drawing.Size(75, 23);
             this.Colorbutton.TabIndex = 4;
-            this.Colorbutton.Click += new System.EventHandler(this.Colorbutton_Click);
+            this.Colorbutton.Click += new System.EventHandler(ColorButton.Click);
             // 
             // Backbutton
             // 

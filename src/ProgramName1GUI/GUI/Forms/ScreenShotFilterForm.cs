@@ -40,17 +40,6 @@ namespace ProgramName1GUI.GUI.Forms
             this.Colorbutton.BackColor = ScreenShotDisplayFilter.Color.GetColor();
         }
 
-        private void Colorbutton_Click(object sender, EventArgs e)
-        {
-            ColorDialog ColorDialog = new ColorDialog();
-
-            ColorDialog.Color = this.Colorbutton.BackColor;
-            if (ColorDialog.ShowDialog() == DialogResult.OK)
-            {
-                this.Colorbutton.BackColor = ColorDialog.Color;
-            }
-        }
-
         private void Okbutton_Click(object sender, EventArgs e)
         {
             if (this.NametextBox.Text.Trim() == "")
@@ -142,7 +131,7 @@ namespace ProgramName1GUI.GUI.Forms
             this.Colorbutton.Name = "Colorbutton";
             this.Colorbutton.Size = new System.Drawing.Size(75, 23);
             this.Colorbutton.TabIndex = 7;
-            this.Colorbutton.Click += new System.EventHandler(this.Colorbutton_Click);
+            this.Colorbutton.Click += new System.EventHandler(ColorButton.Click);
             // 
             // Okbutton
             // 
