@@ -542,10 +542,12 @@ namespace ProgramName1GUI
 
         /// <summary>
         /// Restores the main form and any week or month view that was created and not disposed.
-        /// Setting WindowState last undoes the minimized state that caused the hide.
+        /// Setting WindowState last undoes the minimized state that caused the hide; until then the
+        /// form still reports that state, so MainForm_Resize is detached and does not hide it again.
         /// </summary>
         private void TrayIcon_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            this.Resize -= new System.EventHandler(this.MainForm_Resize);
             Show();
             if (MonthForm != null && !MonthForm.IsDisposed)
             {
@@ -556,6 +558,7 @@ namespace ProgramName1GUI
                 WeekForm.Show();
             }
             WindowState = FormWindowState.Normal;
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
         }
 
         #region ToolStripMenu
