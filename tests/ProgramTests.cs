@@ -123,16 +123,19 @@ namespace ProgramName1.Tests
         }
 
         [Fact]
-        public void TrayStartAndStopLeaveOneTask()
+        public void TrayStartAndStopLeaveOneTaskOfTheCategoryConfiguredBeforeTheStart()
         {
-            MainWithProjectAndCategory();
+            Main main = MainWithProjectAndCategory();
+            main.TM.AddTaskCategory(new TaskCategory(1, -1, "Calls"));
+            main.Configuration.TrayIcon.Item1CatTask = 2;
+            main.SaveConfiguration();
             using (MainForm form = new MainForm())
             {
                 Click(form, "StartTask1_OnClick");
                 Click(form, "StopTask_OnClick");
 
                 Assert.Single(Field<Main>(form, "MainObject").TM.GetAllTasks());
-                Assert.Equal("Mail", Field<Main>(form, "MainObject").TM.GetAllTasks()[0].Title);
+                Assert.Equal("Calls", Field<Main>(form, "MainObject").TM.GetAllTasks()[0].Title);
             }
         }
     }

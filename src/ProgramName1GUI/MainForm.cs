@@ -92,15 +92,6 @@ namespace ProgramName1GUI
 
                 SetTexts();
 
-                // Each tray item is set to project 1 and task category 1 at every start.
-                // InitializeTrayIconMenu only shows items whose category exists.
-                MainObject.Configuration.TrayIcon.Item1CatTask = 1;
-                MainObject.Configuration.TrayIcon.Item1Project = 1;
-                MainObject.Configuration.TrayIcon.Item2CatTask = 1;
-                MainObject.Configuration.TrayIcon.Item2Project = 1;
-                MainObject.Configuration.TrayIcon.Item3CatTask = 1;
-                MainObject.Configuration.TrayIcon.Item3Project = 1;
-
                 // Must run after MainObject is built, because the menus are filled from its
                 // configuration and plugin managers.
                 this.InitializeTrayIconMenu();
