@@ -1211,12 +1211,12 @@ namespace ProgramName1GUI
 
                 if (doupdate == true)
                 {
+                    MainObject.UpdateManager.Update();
                     if (MainObject != null)
                     {
                         MainObject.Dispose();
                     }
 
-                    MainObject.UpdateManager.Update();
                     MainObject = null;
                     UpdaterIsRunning = true;
                     Close();
