@@ -844,9 +844,9 @@ namespace ProgramName1GUI
         }
 
         /// <summary>
-        /// Scales by 10^numOfDec, adds 5/9 for values of zero or more and subtracts 0.5 for
+        /// Scales by 10^numOfDec, adds 0.5 for values of zero or more and subtracts 0.5 for
         /// negatives, truncates with the int cast, then scales back. Example: 515.4444 with 2
-        /// decimals gives 51544.44, plus 0.5555 gives 51544.9999, which truncates to 51544 and
+        /// decimals gives 51544.44, plus 0.5 gives 51544.94, which truncates to 51544 and
         /// scales back to 515.44.
         /// </summary>
         public decimal ArithSym(decimal numToRound, int numOfDec)
@@ -854,7 +854,7 @@ namespace ProgramName1GUI
             int thetenth = 10;
             int thezero = 0;
             double theFive = .5;
-            double theRounder = (5/9.0);
+            double theRounder = theFive;
             decimal numIn = numToRound;
            
             
