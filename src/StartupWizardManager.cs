@@ -122,7 +122,7 @@ internal class StartupWizardManager
         bool isLast = false;
 
         // The current page decides whether it is last; the manager keeps no count of pages.
-        isLast = this.StartupWizardBaseControlList[CurrentSelectedPage].IslastPage();
+        isLast = this.StartupWizardBaseControlList[CurrentSelectedPage].IsLastPage();
 
         return isLast;
     }

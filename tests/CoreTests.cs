@@ -41,15 +41,15 @@ namespace ProgramName1.Tests
         }
 
         [Fact]
-        public void IsvalidTaskRefusesOverlapReversedTimeAndUnknownCategory()
+        public void IsValidTaskRefusesOverlapReversedTimeAndUnknownCategory()
         {
             Main main = MainWithCategory();
             main.TM.AddTask(NewTask(9, 11));
 
-            Assert.True(main.TM.IsvalidTask(NewTask(11, 12)));
-            Assert.False(main.TM.IsvalidTask(NewTask(10, 12)));
-            Assert.False(main.TM.IsvalidTask(NewTask(14, 13)));
-            Assert.False(main.TM.IsvalidTask(NewTask(14, 15, 2)));
+            Assert.True(main.TM.IsValidTask(NewTask(11, 12)));
+            Assert.False(main.TM.IsValidTask(NewTask(10, 12)));
+            Assert.False(main.TM.IsValidTask(NewTask(14, 13)));
+            Assert.False(main.TM.IsValidTask(NewTask(14, 15, 2)));
         }
 
         [Fact]
@@ -65,7 +65,7 @@ namespace ProgramName1.Tests
             main.TM.AddTask(nextDay);
 
             PrememberDateTime noon = new PrememberDateTime(2026, 12, 14, 12, 0);
-            Assert.Equal(10, main.TM.GetNearestEalierTask(noon).StartDateTime.Hour);
+            Assert.Equal(10, main.TM.GetNearestEarlierTask(noon).StartDateTime.Hour);
             Assert.Equal(14, main.TM.GetNearestLaterTask(noon).StartDateTime.Hour);
             Assert.Null(main.TM.GetNearestLaterTask(new PrememberDateTime(2026, 12, 14, 16, 0)));
         }

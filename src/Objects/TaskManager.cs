@@ -160,7 +160,7 @@ namespace CompanyName1.ProgramName1.Objects
         /// <summary>
         /// The task of the same day that ends last at or before the given time.
         /// </summary>
-        public Task GetNearestEalierTask(PrememberDateTime time)
+        public Task GetNearestEarlierTask(PrememberDateTime time)
         {
             DateTime t = time.ToDateTime();
             return this.Data.Tasks.Where(task => SameDay(task.StartDateTime, time) && task.EndDateTime.ToDateTime() <= t)
@@ -171,7 +171,7 @@ namespace CompanyName1.ProgramName1.Objects
         /// A task is valid when its project and category exist, it starts before it ends on one day
         /// (an end at hour 24 is that day's end) and it overlaps no other task.
         /// </summary>
-        public bool IsvalidTask(Task task)
+        public bool IsValidTask(Task task)
         {
             if (task.StartDateTime == null || task.EndDateTime == null || !this.DoesTaskCategoryExists(task.ProjectId, task.TaskCategoryId))
             {

@@ -33,7 +33,7 @@ namespace ProgramName1GUI
         private CheckBox TrayIcon3UsedcheckBox;
         private CheckBox TrayIcon1UsedcheckBox;
         private Label label2;
-        private ComboBox NrVisbleHourscomboBox;
+        private ComboBox NrVisibleHourscomboBox;
         private ComboBox NrVisibleDayscomboBox;
         private Label label3;
         public TaskManager TaskManager;
@@ -305,10 +305,10 @@ namespace ProgramName1GUI
             for (k = 1; k < 9; k++)
             {
                 j = k;
-                this.NrVisbleHourscomboBox.Items.Add(j.ToString());
+                this.NrVisibleHourscomboBox.Items.Add(j.ToString());
             }
             int xx = this.Configuration.Calander.NrofVisibleHours;
-            this.NrVisbleHourscomboBox.SelectedItem = xx.ToString();
+            this.NrVisibleHourscomboBox.SelectedItem = xx.ToString();
 
             this.FirstDayOfWeekcomboBox.DataSource = Enum.GetValues(typeof(CompanyName1.ProgramName1.Objects.DataStructures.Enums.DayOfWeek));
 
@@ -536,7 +536,7 @@ namespace ProgramName1GUI
             // copied from the values validated above.
             this.Configuration.Calander.MaxHour = this.Configuration.RemindMe.MaxHour;
             this.Configuration.Calander.MinHour = this.Configuration.RemindMe.MinHour;
-            this.Configuration.Calander.NrofVisibleHours = Convert.ToInt32(this.NrVisbleHourscomboBox.SelectedItem);
+            this.Configuration.Calander.NrofVisibleHours = Convert.ToInt32(this.NrVisibleHourscomboBox.SelectedItem);
             this.Configuration.Calander.NrOfVisibleDays = Convert.ToInt32(this.NrVisibleDayscomboBox.SelectedItem);
             // Parsed from the displayed text, which works because the list was filled from
             // Enum.GetValues and shows enum names.
@@ -1082,7 +1082,7 @@ namespace ProgramName1GUI
             this.label3 = new System.Windows.Forms.Label();
             this.NrVisibleDayscomboBox = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.NrVisbleHourscomboBox = new System.Windows.Forms.ComboBox();
+            this.NrVisibleHourscomboBox = new System.Windows.Forms.ComboBox();
             this.ProjectPage = new System.Windows.Forms.TabPage();
             this.EditTaskCatbutton = new System.Windows.Forms.Button();
             this.EditProjectbutton = new System.Windows.Forms.Button();
@@ -1552,7 +1552,7 @@ namespace ProgramName1GUI
             this.CalanderPage.Controls.Add(this.label3);
             this.CalanderPage.Controls.Add(this.NrVisibleDayscomboBox);
             this.CalanderPage.Controls.Add(this.label2);
-            this.CalanderPage.Controls.Add(this.NrVisbleHourscomboBox);
+            this.CalanderPage.Controls.Add(this.NrVisibleHourscomboBox);
             this.CalanderPage.Location = new System.Drawing.Point(4, 22);
             this.CalanderPage.Name = "CalanderPage";
             this.CalanderPage.Padding = new System.Windows.Forms.Padding(3);
@@ -1619,14 +1619,14 @@ namespace ProgramName1GUI
             this.label2.TabIndex = 1;
             this.label2.Text = "Number of visible hours ";
             // 
-            // NrVisbleHourscomboBox
+            // NrVisibleHourscomboBox
             // 
-            this.NrVisbleHourscomboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.NrVisbleHourscomboBox.FormattingEnabled = true;
-            this.NrVisbleHourscomboBox.Location = new System.Drawing.Point(145, 26);
-            this.NrVisbleHourscomboBox.Name = "NrVisbleHourscomboBox";
-            this.NrVisbleHourscomboBox.Size = new System.Drawing.Size(70, 21);
-            this.NrVisbleHourscomboBox.TabIndex = 0;
+            this.NrVisibleHourscomboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.NrVisibleHourscomboBox.FormattingEnabled = true;
+            this.NrVisibleHourscomboBox.Location = new System.Drawing.Point(145, 26);
+            this.NrVisibleHourscomboBox.Name = "NrVisibleHourscomboBox";
+            this.NrVisibleHourscomboBox.Size = new System.Drawing.Size(70, 21);
+            this.NrVisibleHourscomboBox.TabIndex = 0;
             // 
             // ProjectPage
             // 

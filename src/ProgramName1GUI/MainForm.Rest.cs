@@ -33,12 +33,12 @@ namespace ProgramName1GUI
 
             foreach (Task task in tasklist)
             {
-                taskNearestEarlier = MainObject.TM.GetNearestEalierTask(task.StartDateTime);
+                taskNearestEarlier = MainObject.TM.GetNearestEarlierTask(task.StartDateTime);
                 taskNearestLater = MainObject.TM.GetNearestLaterTask(task.StartDateTime);
                 NewTask = new TaskForm(MainObject.Configuration.Timenotation, task, MainObject.TM,
                     taskNearestEarlier == null ? new PrememberDateTime(2008, 1, 1, MainObject.Configuration.Calander.MinHour, 0) : taskNearestEarlier.EndDateTime,
                     taskNearestLater == null ? new PrememberDateTime(2008, 1, 1, MainObject.Configuration.Calander.MaxHour, 0) : taskNearestLater.StartDateTime);
-                if (NewTask.ShowDialog() == DialogResult.OK && MainObject.TM.IsvalidTask(task))
+                if (NewTask.ShowDialog() == DialogResult.OK && MainObject.TM.IsValidTask(task))
                 {
                     MainObject.TM.AddTask(task);
                 }

@@ -59,7 +59,7 @@ namespace ProgramName1GUI
         private ToolStripMenuItem generalToolStripMenuItem;
         private ToolStripMenuItem importPluginsToolStripMenuItem;
         private ToolStripMenuItem exportPluginsToolStripMenuItem;
-        private ToolStripMenuItem UpdatesoolStripMenuItem;
+        private ToolStripMenuItem UpdatesToolStripMenuItem;
         private ToolStripMenuItem activateFullVersionToolStripMenuItem;
         private ToolStripMenuItem howToToolStripMenuItem;
         private ToolStripMenuItem workWithTheCalendarToolStripMenuItem;
@@ -179,7 +179,7 @@ namespace ProgramName1GUI
             this.generalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.UpdatesoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.UpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.activateFullVersionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.howToToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.workWithTheCalendarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -312,7 +312,7 @@ namespace ProgramName1GUI
             // 
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.AboutMenuItem,
-            this.UpdatesoolStripMenuItem,
+            this.UpdatesToolStripMenuItem,
             this.activateFullVersionToolStripMenuItem,
             this.howToToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
@@ -326,12 +326,12 @@ namespace ProgramName1GUI
             this.AboutMenuItem.Text = "About";
             this.AboutMenuItem.Click += new System.EventHandler(this.AboutMenuItem_Click);
             // 
-            // UpdatesoolStripMenuItem
+            // UpdatesToolStripMenuItem
             // 
-            this.UpdatesoolStripMenuItem.Name = "UpdatesoolStripMenuItem";
-            this.UpdatesoolStripMenuItem.Size = new System.Drawing.Size(210, 22);
-            this.UpdatesoolStripMenuItem.Text = "Check for updates";
-            this.UpdatesoolStripMenuItem.Click += new System.EventHandler(this.UpdatesoolStripMenuItem_Click);
+            this.UpdatesToolStripMenuItem.Name = "UpdatesToolStripMenuItem";
+            this.UpdatesToolStripMenuItem.Size = new System.Drawing.Size(210, 22);
+            this.UpdatesToolStripMenuItem.Text = "Check for updates";
+            this.UpdatesToolStripMenuItem.Click += new System.EventHandler(this.UpdatesToolStripMenuItem_Click);
             // 
             // activateFullVersionToolStripMenuItem
             // 
@@ -1014,10 +1014,10 @@ namespace ProgramName1GUI
                         // The TaskForm limits the edit to the gap between the nearest earlier and
                         // later tasks. Where a neighbour is missing, it uses the configured
                         // MinHour or MaxHour instead.
-                        if (Update == istrue && !MainObject.TM.IsvalidTask(task))
+                        if (Update == istrue && !MainObject.TM.IsValidTask(task))
                         {
                             taskNearestLater = MainObject.TM.GetNearestLaterTask(task.StartDateTime);
-                            taskNearestEarlier = MainObject.TM.GetNearestEalierTask(task.StartDateTime);
+                            taskNearestEarlier = MainObject.TM.GetNearestEarlierTask(task.StartDateTime);
 
                             if (taskNearestLater == null)
                             {
@@ -1196,7 +1196,7 @@ namespace ProgramName1GUI
         /// Asks before updating. If the user agrees, the form closes so the updater can replace the
         /// program.
         /// </summary>
-        private void UpdatesoolStripMenuItem_Click(object sender, EventArgs e)
+        private void UpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             const Boolean istrue = true;
             Boolean doupdate = istrue;

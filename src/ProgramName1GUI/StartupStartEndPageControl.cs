@@ -31,7 +31,7 @@ namespace ProgramName1GUI
             return this.Configuration;
         }
 
-        public override bool IslastPage()
+        public override bool IsLastPage()
         {
             return true;
         }

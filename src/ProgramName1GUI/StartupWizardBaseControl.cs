@@ -56,7 +56,7 @@ namespace ProgramName1GUI
             return null;
         }
 
-        public virtual bool IslastPage()
+        public virtual bool IsLastPage()
         {
             return false;
         }

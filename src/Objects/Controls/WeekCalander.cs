@@ -199,7 +199,7 @@ namespace CompanyName1.ProgramName1.Objects.Controls
                 task.StartDateTime = new PrememberDateTime(time.Year, time.Month, time.Day, time.Hour, 0);
                 task.EndDateTime = new PrememberDateTime(time.Year, time.Month, time.Day, time.Hour + 1, 0);
             }
-            Task earlier = this.TM.GetNearestEalierTask(isNew ? at : task.StartDateTime);
+            Task earlier = this.TM.GetNearestEarlierTask(isNew ? at : task.StartDateTime);
             Task later = this.TM.GetNearestLaterTask(isNew ? at : task.EndDateTime);
             PrememberDateTime min = earlier == null ? new PrememberDateTime(time.Year, time.Month, time.Day, this.Configuration.Calander.MinHour, 0) : earlier.EndDateTime;
             PrememberDateTime max = later == null ? new PrememberDateTime(time.Year, time.Month, time.Day, this.Configuration.Calander.MaxHour, 0) : later.StartDateTime;

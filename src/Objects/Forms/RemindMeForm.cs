@@ -100,7 +100,7 @@ namespace CompanyName1.ProgramName1.Objects.Forms
         /// </summary>
         private bool StoreTask(Task task)
         {
-            if (!this.TaskManager.IsvalidTask(task))
+            if (!this.TaskManager.IsValidTask(task))
             {
                 return false;
             }
