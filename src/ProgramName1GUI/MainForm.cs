@@ -447,7 +447,6 @@ namespace ProgramName1GUI
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e)
         {
-            const Boolean istrue = true;
             Boolean doupdate = true;
             ActivateFullForm ActiveFullForm = null;
             VersionDecider VersionDecider = null;
@@ -486,7 +485,7 @@ namespace ProgramName1GUI
                 }
             }
 
-            if (MainObject.Configuration.Update.Preference != UpdatePreferences.NEVER && MainObject.UpdateManager.IsUpdateAvailable() == doupdate)
+            if (MainObject.Configuration.Update.Preference != UpdatePreferences.NEVER && MainObject.UpdateManager.IsUpdateAvailable())
             {
                 if (MainObject.Configuration.Update.Preference == UpdatePreferences.ASKFORPERMISSION)
                 {
@@ -500,7 +499,7 @@ namespace ProgramName1GUI
                 // Once the update starts, MainObject is released and UpdaterIsRunning is set.
                 // MainForm_Shown then closes the form and MainForm_FormClosing skips saving the
                 // layout.
-                if (doupdate == istrue)
+                if (doupdate)
                 {
                     MainObject.UpdateManager.Update();
                     MainObject = null;
@@ -515,16 +514,15 @@ namespace ProgramName1GUI
         /// </summary>
         private void MainForm_Resize(object sender, EventArgs e)
         {
-            const Boolean istrue = true;
 
             if (WindowState == FormWindowState.Minimized)
             {
                 this.Hide();
-                if (MonthForm != null && MonthForm.Visible == istrue)
+                if (MonthForm != null && MonthForm.Visible)
                 {
                     MonthForm.Hide();
                 }
-                if (WeekForm != null && WeekForm.Visible == istrue)
+                if (WeekForm != null && WeekForm.Visible)
                 {
                     WeekForm.Hide();
                 }
@@ -583,7 +581,6 @@ namespace ProgramName1GUI
         /// </summary>
         private void InitializeTrayIconMenu()
         {
-            const Boolean istrue = true;
             // Holds the index of the Stop entry of the pair being added. Starting at 1 makes the
             // first Start land at 0, and each added pair moves it on by 2.
             Int32 trayiconitem = 1;
@@ -595,9 +592,9 @@ namespace ProgramName1GUI
             // leaving duplicate entries behind.
             TrayIconMenu.Items.Clear();
 
-            if (MainObject.Configuration.TrayIcon.Item1Used == istrue)
+            if (MainObject.Configuration.TrayIcon.Item1Used)
             {
-                if (MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item1Project, MainObject.Configuration.TrayIcon.Item1CatTask) == istrue)
+                if (MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item1Project, MainObject.Configuration.TrayIcon.Item1CatTask))
                 {
                     taskcategory1 = MainObject.TM.GetTaskCategory(MainObject.Configuration.TrayIcon.Item1Project,
                         MainObject.Configuration.TrayIcon.Item1CatTask);
@@ -615,9 +612,9 @@ namespace ProgramName1GUI
                     trayiconitem = trayiconitem + 2;
                 }
             }
-            if (MainObject.Configuration.TrayIcon.Item2Used == istrue)
+            if (MainObject.Configuration.TrayIcon.Item2Used)
             {
-                if (MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item2Project, MainObject.Configuration.TrayIcon.Item2CatTask) == istrue)
+                if (MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item2Project, MainObject.Configuration.TrayIcon.Item2CatTask))
                 {
                     taskcategory2 = MainObject.TM.GetTaskCategory(MainObject.Configuration.TrayIcon.Item2Project,
                         MainObject.Configuration.TrayIcon.Item2CatTask);
@@ -629,9 +626,9 @@ namespace ProgramName1GUI
                     trayiconitem = trayiconitem + 2;
                 }
             }
-            if (MainObject.Configuration.TrayIcon.Item3Used == istrue)
+            if (MainObject.Configuration.TrayIcon.Item3Used)
             {
-                if (MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item3Project, MainObject.Configuration.TrayIcon.Item3CatTask) == istrue)
+                if (MainObject.TM.DoesTaskCategoryExists(MainObject.Configuration.TrayIcon.Item3Project, MainObject.Configuration.TrayIcon.Item3CatTask))
                 {
                     taskcategory3 = MainObject.TM.GetTaskCategory(MainObject.Configuration.TrayIcon.Item3Project,
                         MainObject.Configuration.TrayIcon.Item3CatTask);
@@ -787,7 +784,6 @@ namespace ProgramName1GUI
         /// </summary>
         private void InitializeExportMenu()
         {
-            const Boolean istrue = true;
             ToolStripMenuItem dropDownItem, dropDownItemConfig;
             Int32 i;
             ToolStripMenuItem dropDownItemTemp;
@@ -809,7 +805,7 @@ namespace ProgramName1GUI
                 dropDownItem.Name = id.ToString();
                 dropDownItem.Click += new EventHandler(this.ExportMenuItem_Click);
 
-                if (list[i].IsConfigurationUsed() == istrue)
+                if (list[i].IsConfigurationUsed())
                 {
                     dropDownItemTemp = MainmenuStrip.Items[4] as ToolStripMenuItem;
                     // Entry 1 of the Configuration menu is "Export Plugins", per its AddRange
@@ -876,12 +872,11 @@ namespace ProgramName1GUI
         /// </summary>
         private void CalendarDataChanged(TaskList tasklist)
         {
-            const Boolean istrue = true;
-            if (WeekForm != null && WeekForm.Visible == istrue)
+            if (WeekForm != null && WeekForm.Visible)
             {
                 WeekForm.UpdateData(null, tasklist);
             }
-            if (MonthForm != null && MonthForm.Visible == istrue)
+            if (MonthForm != null && MonthForm.Visible)
             {
                 MonthForm.UpdateData(null, tasklist);
             }
@@ -915,13 +910,12 @@ namespace ProgramName1GUI
         /// </summary>
         private void ImportMenuItem_Click(object sender, EventArgs e)
         {
-            const Boolean istrue = true;
             Task task, taskNearestEarlier;
             TaskForm NewTask = null;
             Task taskNearestLater;
             TaskList ImportTasks = null;
             Int32 i;
-            Boolean Update = istrue;
+            Boolean Update = true;
             Task Occupant;
             String TitleOccupant = null, TimeOccupant = null;
             ToolStripMenuItem tsmi = null;
@@ -957,7 +951,7 @@ namespace ProgramName1GUI
                     for (i = 0; i < ImportTasks.Count; i++)
                     {
                         task = ImportTasks[i];
-                        Update = istrue;
+                        Update = true;
 
                         // A task that ends on a different day is cut to end at hour 24, minute 0
                         // of its start day. For example, a task from 22:00 to 02:00 the next day
@@ -1014,7 +1008,7 @@ namespace ProgramName1GUI
                         // The TaskForm limits the edit to the gap between the nearest earlier and
                         // later tasks. Where a neighbour is missing, it uses the configured
                         // MinHour or MaxHour instead.
-                        if (Update == istrue && !MainObject.TM.IsValidTask(task))
+                        if (Update && !MainObject.TM.IsValidTask(task))
                         {
                             taskNearestLater = MainObject.TM.GetNearestLaterTask(task.StartDateTime);
                             taskNearestEarlier = MainObject.TM.GetNearestEarlierTask(task.StartDateTime);
@@ -1053,7 +1047,7 @@ namespace ProgramName1GUI
                             }
                         }
 
-                        if (Update == istrue)
+                        if (Update)
                         {
                             MainObject.TM.AddTask(task);
                         }
@@ -1118,7 +1112,6 @@ namespace ProgramName1GUI
         /// </summary>
         private void generalToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            const Boolean istrue = true;
 
             ConfigurationForm ConfigurationForm = null;
             ConfigurationForm = new ConfigurationForm(RunTypeManager, MainObject.Configuration, MainObject.RemindMeManager.GetScreenShotFilters(), MainObject.TM,
@@ -1153,11 +1146,11 @@ namespace ProgramName1GUI
 
             // The open views get fresh projects with null tasks whether or not the dialog was
             // accepted.
-            if (WeekForm != null && WeekForm.Visible == istrue)
+            if (WeekForm != null && WeekForm.Visible)
             {
                 WeekForm.UpdateData(MainObject.TM.GetAllProjects(), null);
             }
-            if (MonthForm != null && MonthForm.Visible == istrue)
+            if (MonthForm != null && MonthForm.Visible)
             {
                 MonthForm.UpdateData(MainObject.TM.GetAllProjects(), null);
             }
@@ -1184,9 +1177,8 @@ namespace ProgramName1GUI
         /// </summary>
         private void MainForm_Shown(object sender, System.EventArgs e)
         {
-            const Boolean istrue = true;
 
-            if (UpdaterIsRunning == istrue)
+            if (UpdaterIsRunning)
             {
                 Close();
             }
@@ -1198,10 +1190,9 @@ namespace ProgramName1GUI
         /// </summary>
         private void UpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            const Boolean istrue = true;
-            Boolean doupdate = istrue;
+            Boolean doupdate = true;
 
-            if (MainObject.UpdateManager.IsUpdateAvailable() == istrue)
+            if (MainObject.UpdateManager.IsUpdateAvailable())
             {
                 if (MessageBox.Show("There is a new version of this program available do you want to update the program ?", "Update",
                     MessageBoxButtons.YesNo) == DialogResult.No)
@@ -1209,7 +1200,7 @@ namespace ProgramName1GUI
                     doupdate = false;
                 }
 
-                if (doupdate == true)
+                if (doupdate)
                 {
                     MainObject.UpdateManager.Update();
                     if (MainObject != null)
