@@ -584,9 +584,7 @@ namespace ProgramName1GUI
             // Holds the index of the Stop entry of the pair being added. Starting at 1 makes the
             // first Start land at 0, and each added pair moves it on by 2.
             Int32 trayiconitem = 1;
-            TaskCategory taskcategory1 = null, taskcategory2, taskcategory3 = null;
-            taskcategory2 = null;
-            taskcategory3 = null;
+            TaskCategory taskcategory1 = null, taskcategory2 = null, taskcategory3 = null;
 
             // Clearing first lets this method run again after a configuration change without
             // leaving duplicate entries behind.
@@ -757,12 +755,9 @@ namespace ProgramName1GUI
                 // these lookups.
                 dropDownItemTemp = MainmenuStrip.Items[1] as ToolStripMenuItem;
                 dropDownItem = dropDownItemTemp.DropDownItems.Add(list[i].DisplayTitle()) as ToolStripMenuItem;
-                var id = i;
-                dropDownItem.Name = id.ToString();
+                dropDownItem.Name = i.ToString();
                 dropDownItem.Click += new EventHandler(this.ImportMenuItem_Click);
             }
-
-            var count = list.Count;
 
             // changed is a constant false, so the "Import Plugins" entry under Configuration
             // (index 4, entry 0) is always hidden.
@@ -801,8 +796,7 @@ namespace ProgramName1GUI
                 // Index 2 is the Export menu, per the AddRange order in InitializeComponent.
                 dropDownItemTemp = MainmenuStrip.Items[2] as ToolStripMenuItem;
                 dropDownItem = dropDownItemTemp.DropDownItems.Add(list[i].DisplayTitle()) as ToolStripMenuItem;
-                var id = i + 100;
-                dropDownItem.Name = id.ToString();
+                dropDownItem.Name = (i + 100).ToString();
                 dropDownItem.Click += new EventHandler(this.ExportMenuItem_Click);
 
                 if (list[i].IsConfigurationUsed())
@@ -812,14 +806,11 @@ namespace ProgramName1GUI
                     // order.
                     dropDownItemConfig = ((ToolStripMenuItem)dropDownItemTemp.DropDownItems[1]);
                     dropDownItem = dropDownItemConfig.DropDownItems.Add(list[i].DisplayTitle()) as ToolStripMenuItem;
-                    var id2 = i + 300;
-                    dropDownItem.Name = id2.ToString();
+                    dropDownItem.Name = (i + 300).ToString();
                     dropDownItem.Click += new EventHandler(this.ExportConfigurationMenuItem_Click);
                     changed = true;
                 }
             }
-
-            var count = list.Count;
 
             // The "Export Plugins" configuration entry stays visible only if at least one export
             // plugin uses configuration.
@@ -916,27 +907,12 @@ namespace ProgramName1GUI
             TaskList ImportTasks = null;
             Int32 i;
             Boolean Update = true;
-            Task Occupant;
             String TitleOccupant = null, TimeOccupant = null;
             ToolStripMenuItem tsmi = null;
             String OverwriteText = null;
-            Exception e1 = null;
-            String msg = null;
-            TimeOccupant = null;
-            TitleOccupant = null;
-            OverwriteText = null;
-            ImportTasks = null;
-            task = null;
-            Occupant = null;
-            taskNearestLater = null;
-            taskNearestEarlier = null;
-            NewTask = null;
-            e1 = null;
-            Update = true;
             tsmi = sender as ToolStripMenuItem;
 
             OverwriteText = "";
-            msg = "Task position occupied";
             TitleOccupant = "";
             TimeOccupant = "";
 
@@ -985,7 +961,7 @@ namespace ProgramName1GUI
 
                             OverwriteText = "There is already a task with the name: " + TitleOccupant + " at " + TimeOccupant + 
                                 ".\nDo you want to overwrite it with the task in outlook with the name :" + task.Title + " ?";
-                            if (MessageBox.Show(OverwriteText, msg, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)
+                            if (MessageBox.Show(OverwriteText, "Task position occupied", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)
                                 == DialogResult.Yes)
                             {
                                 if (MainObject.TM.GetTaskAtTime(task.StartDateTime) != null)
@@ -1059,8 +1035,7 @@ namespace ProgramName1GUI
             }
             catch (Exception exc)
             {
-                e1 = exc;
-                MessageBox.Show(e1.ToString());
+                MessageBox.Show(exc.ToString());
             }
         }
         #endregion import
@@ -1074,7 +1049,6 @@ namespace ProgramName1GUI
         private void ExportMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem tsmi = null;
-            Exception e1 = null;
 
             try
             {
@@ -1085,8 +1059,7 @@ namespace ProgramName1GUI
             }
             catch (Exception exception)
             {
-                e1 = exception;
-                MessageBox.Show(e1.ToString());
+                MessageBox.Show(exception.ToString());
             }
         }
 
