@@ -227,12 +227,11 @@ namespace ProgramName1GUI
         private void InitializeControls()
         {
             this.FillScreenShotFilterlistView();            
-            int i, j,k,l;
+            int j,k,l;
 
             for (j = 1; j < 4; j++)
             {
-                i = j;
-                this.VisibleHourscomboBox.Items.Add(i.ToString());
+                this.VisibleHourscomboBox.Items.Add(j.ToString());
             }
             // The list holds "1" to "3", so a stored value outside 1..3 gives an index outside the
             // list and makes SelectedIndex throw.
@@ -262,16 +261,14 @@ namespace ProgramName1GUI
             // to the light limit, so no higher value can be picked.
             for (j = 1; j < 31; j++)
             {
-                int jj = j;
-                this.DaysScreenShotSavedcomboBox.Items.Add(jj.ToString());
+                this.DaysScreenShotSavedcomboBox.Items.Add(j.ToString());
                 if (this.RunTypeManager.GetCurrentRunType() == RunTypes.light && RunTypeManager.LightNroffMaxDaysScreenShotsSaved == j)
                     break;
             }
 
-            int qq = this.Configuration.RemindMe.DaysScreenshotsSaved;
             // Selected by string. A stored value that is not in the list leaves nothing selected,
             // and Convert.ToInt32 then turns the null into 0 on OK.
-            this.DaysScreenShotSavedcomboBox.SelectedItem = qq.ToString();
+            this.DaysScreenShotSavedcomboBox.SelectedItem = this.Configuration.RemindMe.DaysScreenshotsSaved.ToString();
        
             
             
@@ -289,8 +286,7 @@ namespace ProgramName1GUI
             this.NrVisibleDayscomboBox.Items.Add("5");
             this.NrVisibleDayscomboBox.Items.Add("7");
 
-            int ww = this.Configuration.Calander.NrOfVisibleDays;
-            this.NrVisibleDayscomboBox.SelectedItem = ww.ToString();
+            this.NrVisibleDayscomboBox.SelectedItem = this.Configuration.Calander.NrOfVisibleDays.ToString();
 
 
            
@@ -304,11 +300,9 @@ namespace ProgramName1GUI
             // Offers 1 to 8 calendar hours.
             for (k = 1; k < 9; k++)
             {
-                j = k;
-                this.NrVisibleHourscomboBox.Items.Add(j.ToString());
+                this.NrVisibleHourscomboBox.Items.Add(k.ToString());
             }
-            int xx = this.Configuration.Calander.NrofVisibleHours;
-            this.NrVisibleHourscomboBox.SelectedItem = xx.ToString();
+            this.NrVisibleHourscomboBox.SelectedItem = this.Configuration.Calander.NrofVisibleHours.ToString();
 
             this.FirstDayOfWeekcomboBox.DataSource = Enum.GetValues(typeof(CompanyName1.ProgramName1.Objects.DataStructures.Enums.DayOfWeek));
 
@@ -368,8 +362,8 @@ namespace ProgramName1GUI
                 // The colour cell is painted in its own colour, both text and background, so it
                 // shows as a solid swatch. This works only because UseItemStyleForSubItems is
                 // false below.
-                lvsi.ForeColor = (Color)this.ScreenShotDisplayFilterList[i].Color.GetColor();
-                lvsi.BackColor=(Color)this.ScreenShotDisplayFilterList[i].Color.GetColor();
+                lvsi.ForeColor = this.ScreenShotDisplayFilterList[i].Color.GetColor();
+                lvsi.BackColor=this.ScreenShotDisplayFilterList[i].Color.GetColor();
                 
 
                 // The filter object is kept on the row so Upbutton_Click can read it back.
@@ -455,9 +449,8 @@ namespace ProgramName1GUI
         private void Okbutton_Click(object sender, EventArgs e)
         {
            
-            TaskCategory taskcat;
+            TaskCategory taskcat = null;
             Project project = null;
-            taskcat = null;
 
             // Only whole hours are compared and stored; minutes chosen in the time controls are
             // dropped.
@@ -603,9 +596,8 @@ namespace ProgramName1GUI
         private void AddTaskCatbutton_Click(object sender, EventArgs e)
         {
            
-            TaskCategory tc;
+            TaskCategory tc = null;
             Project project = null;
-            tc = null;
             AddTaskCategoryForm AddTaskCategoryForm = null;
             project = this.ProjectcomboBox.SelectedItem as Project;
             if (project == null)
@@ -854,7 +846,6 @@ namespace ProgramName1GUI
             int thetenth = 10;
             int thezero = 0;
             double theFive = .5;
-            double theRounder = theFive;
             decimal numIn = numToRound;
            
             
@@ -864,12 +855,12 @@ namespace ProgramName1GUI
             if(numIn < thezero){
              numIn = numIn - (decimal)theFive;
             }else{
-             numIn = numIn + (decimal)theRounder;
+             numIn = numIn + (decimal)theFive;
             }
 
             // The int cast truncates toward zero, which is what turns the offset added above into
             // rounding.
-            numIn = (decimal)( (int)numIn);
+            numIn = (int)numIn;
 
             
 
@@ -883,7 +874,6 @@ namespace ProgramName1GUI
         {
             AddProjectForm AddProjectForm = null;
             Project selectedproject = null;
-            AddProjectForm = null;
             selectedproject = this.ProjectcomboBox.SelectedItem as Project;
             if (selectedproject == null)
                 return;
@@ -904,7 +894,6 @@ namespace ProgramName1GUI
            
             AddTaskCategoryForm AddTaskCategoryForm = null;
             TaskCategory selectedtaskcat = null;
-            AddTaskCategoryForm = null;
             // Editing acts on the category selected on the project page.
             selectedtaskcat = this.TaskCatcomboBox.SelectedItem as TaskCategory;
             if (selectedtaskcat == null)
