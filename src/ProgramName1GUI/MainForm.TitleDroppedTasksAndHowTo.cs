@@ -8,7 +8,7 @@ using CompanyName1.ProgramName1.Objects.Forms;
 namespace ProgramName1GUI
 {
     /// <summary>
-    /// The rest of the main window: its title, the tasks dropped on the calendar and the How-To texts.
+    /// The main window's title, the tasks dropped on the calendar and the How-To texts.
     /// </summary>
     public partial class MainForm
     {
