@@ -99,11 +99,6 @@ namespace CompanyName1.ProgramName1.Objects.Controls
             get { return Math.Max(1, (this.Height - GridTop) / this.VisibleHours); }
         }
 
-        private static int Minutes(PrememberDateTime time)
-        {
-            return time.Hour * 60 + time.Minute;
-        }
-
         private int DayIndex(PrememberDateTime time)
         {
             return (new DateTime(time.Year, time.Month, time.Day) - this.FirstDay).Days;
@@ -174,8 +169,8 @@ namespace CompanyName1.ProgramName1.Objects.Controls
             }
             foreach (Task task in this.ShownTasks())
             {
-                Point start = this.PointAt(this.DayIndex(task.StartDateTime), Minutes(task.StartDateTime));
-                Rectangle bounds = new Rectangle(start.X + 1, start.Y, this.DayWidth - 1, this.PointAt(0, Minutes(task.EndDateTime)).Y - start.Y);
+                Point start = this.PointAt(this.DayIndex(task.StartDateTime), task.StartDateTime.MinutesOfDay());
+                Rectangle bounds = new Rectangle(start.X + 1, start.Y, this.DayWidth - 1, this.PointAt(0, task.EndDateTime.MinutesOfDay()).Y - start.Y);
                 TaskCategory category = this.TM.GetTaskCategory(task.ProjectId, task.TaskCategoryId) ?? new TaskCategory(0, 0, "");
                 TaskBlockPainter.Paint(g, bounds, task.Title, category.LineColor.GetColor(), category.FillColor.GetColor(), category.TextColor.GetColor());
                 if (this.SelectedTask != null && this.SelectedTask.id == task.id)
@@ -203,9 +198,9 @@ namespace CompanyName1.ProgramName1.Objects.Controls
             Task later = this.TM.GetNearestLaterTask(isNew ? at : task.EndDateTime);
             PrememberDateTime min = earlier == null ? new PrememberDateTime(time.Year, time.Month, time.Day, this.Configuration.Calander.MinHour, 0) : earlier.EndDateTime;
             PrememberDateTime max = later == null ? new PrememberDateTime(time.Year, time.Month, time.Day, this.Configuration.Calander.MaxHour, 0) : later.StartDateTime;
-            if (isNew && Minutes(task.StartDateTime) < Minutes(min))
+            if (isNew && task.StartDateTime.MinutesOfDay() < min.MinutesOfDay())
                 task.StartDateTime = min.Clone() as PrememberDateTime;
-            if (isNew && Minutes(task.EndDateTime) > Minutes(max))
+            if (isNew && task.EndDateTime.MinutesOfDay() > max.MinutesOfDay())
                 task.EndDateTime = max.Clone() as PrememberDateTime;
             if (edit(task, min, max))
             {

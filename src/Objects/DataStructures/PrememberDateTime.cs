@@ -38,6 +38,11 @@ namespace CompanyName1.ProgramName1.Objects.DataStructures
             return this.MemberwiseClone();
         }
 
+        internal int MinutesOfDay()
+        {
+            return this.Hour * 60 + this.Minute;
+        }
+
         /// <summary>
         /// Hour 24 gives midnight of the next day.
         /// </summary>

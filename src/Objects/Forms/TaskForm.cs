@@ -44,18 +44,13 @@ namespace CompanyName1.ProgramName1.Objects.Forms
             this.TaskCategorycomboBox.SelectedIndex = categorys.FindIndex(c => c.id == this.EditedTask.TaskCategoryId);
         }
 
-        private static int Minutes(PrememberDateTime time)
-        {
-            return time.Hour * 60 + time.Minute;
-        }
-
         /// <summary>
         /// Why the chosen values cannot be taken, or null when they can.
         /// </summary>
         private string Check()
         {
-            int start = Minutes(this.StarttimeControl.GetSelectedTime());
-            int end = Minutes(this.EndtimeControl.GetSelectedTime());
+            int start = this.StarttimeControl.GetSelectedTime().MinutesOfDay();
+            int end = this.EndtimeControl.GetSelectedTime().MinutesOfDay();
             if (this.TitletextBox.Text.Trim().Length == 0)
                 return "Enter a title.";
             if (this.ProjectcomboBox.SelectedItem == null)
@@ -64,7 +59,7 @@ namespace CompanyName1.ProgramName1.Objects.Forms
                 return "Select a task category.";
             if (end <= start)
                 return "The end must be after the start.";
-            if (start < Minutes(this.Min) || end > Minutes(this.Max))
+            if (start < this.Min.MinutesOfDay() || end > this.Max.MinutesOfDay())
                 return "The task must lie between " + PrememberDateTime.TimeToString(this.Min.Hour, this.Min.Minute, this.TimeNotation)
                     + " and " + PrememberDateTime.TimeToString(this.Max.Hour, this.Max.Minute, this.TimeNotation) + ".";
             return null;
